@@ -175,10 +175,13 @@ public class Hero : MonoBehaviour
         }
 
         hasCollidedWithPlanet = true;
+        Planet planet = collision.collider.GetComponentInParent<Planet>();
+        planet.hasCollidedWithHero = true;
 
         if (!GameControl.instance.isGravityEnabled && !GameControl.instance.isOnFirstPlanet)
         {
             GameControl.instance.freeFlowCounter = 0;
+            planet.hasCollidedWithHeroWithoutGravity = 2;
         }
 
         myCamera.changeTarget(collision.collider.transform);

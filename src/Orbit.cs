@@ -75,8 +75,8 @@ public class Orbit : MonoBehaviour
 			
 			myParent = GetComponentInParent<Planet>();
 			myParent.hasCollidedWithHero = false;
-			// The value 2 is checked on exit as the bounce marker; it is only ever reset to 0 here
-			// and on exit.
+			// Hero.OnCollisionEnter2D raises this to 2, the bounce marker checked on exit, when the
+			// planet is touched with gravity off.
 			myParent.hasCollidedWithHeroWithoutGravity = 1; // allow once infinite to prevent slingshots during enter
 			// Sentinel larger than any expected distance so the first stay frame sets the real
 			// minimum.
