@@ -31,7 +31,7 @@ public static class GamePlayer
         {
             return Execute(words);
         }
-        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+        catch (Exception e)
         {
             Console.WriteLine("bad command: " + line.Trim() + " (" + e.Message + ")");
             return true;
@@ -40,6 +40,9 @@ public static class GamePlayer
 
     static bool Execute(string[] w)
     {
+        // A name may hold spaces ("Main Camera"): it runs to the end, or up to the numbers after it.
+        string name = string.Join(" ", w, 1, Math.Max(0, w.Length - 1));
+        string named = string.Join(" ", w, 1, Math.Max(0, w.Length - 3));
         switch (w[0])
         {
             case "quit":
@@ -57,18 +60,18 @@ public static class GamePlayer
                 StandIn.Press(false);
                 break;
             case "hover":
-                StandIn.Hover(w.Length > 1 ? Active(w[1]) : null);
+                StandIn.Hover(w.Length > 1 ? Active(name) : null);
                 break;
             case "click":
-                Button button = Active(w[1]).GetComponent<Button>();
+                Button button = Active(name).GetComponent<Button>();
                 StandIn.Guard(() => button.onClick.Invoke());
                 break;
             case "move":
-                GameObject moved = Active(w[1]);
-                moved.transform.position = new Vector3(Number(w[2]), Number(w[3]), moved.transform.position.z);
+                GameObject moved = Active(named);
+                moved.transform.position = new Vector3(Number(w[w.Length - 2]), Number(w[w.Length - 1]), moved.transform.position.z);
                 break;
             case "velocity":
-                Active(w[1]).GetComponent<Rigidbody2D>().velocity = new Vector2(Number(w[2]), Number(w[3]));
+                Active(named).GetComponent<Rigidbody2D>().velocity = new Vector2(Number(w[w.Length - 2]), Number(w[w.Length - 1]));
                 break;
             case "enter":
             case "stay":
@@ -103,7 +106,7 @@ public static class GamePlayer
                 }
                 break;
             case "show":
-                Show(w[1]);
+                Show(name);
                 break;
             default:
                 Console.WriteLine("unknown command: " + w[0]);
@@ -136,7 +139,7 @@ public static class GamePlayer
             Console.WriteLine(name + ": not in the scene");
             return;
         }
-        Console.WriteLine(name + ": " + (target.activeInHierarchy ? "active" : "inactive"));
+        Console.WriteLine(name + ": " + (target.activeInHierarchy ? "active" : "inactive") + " at " + target.transform.position);
         foreach (GameObject go in StandIn.Tree(target))
         {
             string state = go.activeInHierarchy ? "" : " (inactive)";
@@ -152,6 +155,10 @@ public static class GamePlayer
             foreach (PointEffector2D e in go.GetComponents<PointEffector2D>())
             {
                 Console.WriteLine("  PointEffector2D " + go.name + state + " force " + Format(e.forceMagnitude));
+            }
+            foreach (Camera c in go.GetComponents<Camera>())
+            {
+                Console.WriteLine("  Camera " + go.name + " background " + c.backgroundColor);
             }
             foreach (Canvas c in go.GetComponents<Canvas>())
             {

@@ -12,23 +12,18 @@ public static class Program
         string data = null;
         RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
         SystemLanguage language = Application.MachineLanguage();
-        for (int i = 0; i + 1 < args.Length; i += 2)
+        for (int i = 0; i < args.Length; i += 2)
         {
-            switch (args[i])
+            string value = i + 1 < args.Length ? args[i + 1] : "";
+            if (args[i] == "--platform" && Enum.TryParse(value, out platform)
+                || args[i] == "--language" && Enum.TryParse(value, out language)
+                || args[i] == "--data" && value.Length > 0)
             {
-                case "--platform":
-                    platform = Enum.Parse<RuntimePlatform>(args[i + 1]);
-                    break;
-                case "--language":
-                    language = Enum.Parse<SystemLanguage>(args[i + 1]);
-                    break;
-                case "--data":
-                    data = args[i + 1];
-                    break;
-                default:
-                    Console.Error.WriteLine("usage: Player [--platform NAME] [--language NAME] [--data DIR]");
-                    return 2;
+                data = args[i] == "--data" ? value : data;
+                continue;
             }
+            Console.Error.WriteLine("usage: Player [--platform Android|IPhonePlayer|LinuxPlayer] [--language NAME] [--data DIR]");
+            return 2;
         }
         GamePlayer.Launch(data, platform, language);
         string line;
