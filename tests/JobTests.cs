@@ -88,6 +88,9 @@ public class JobTests : GameTest
         Assert.Equal(10f, orbit.forceMagnitude);
         Assert.Equal(0.5f, Object("Planet1/Orbit").GetComponent<SpriteRenderer>().material.color.a);
         Assert.Equal(-3f, center.forceMagnitude);
+
+        Run("hover Canvas", "press", "frames 2");
+        Assert.Equal(10f, orbit.forceMagnitude);
     }
 
     [Fact]
