@@ -320,8 +320,7 @@ public class JobTests : GameTest
         Launch();
         Assert.Equal(new[] { -2560f, 0f, 2560f }, Xs("Background(Clone)"));
 
-        Object("Main Camera").transform.position = new Vector3(2000f, 0f, -140f);
-        Run("frames 1");
+        Run("move Main Camera 2000 0", "frames 1");
         Assert.Equal(new[] { 5120f, 0f, 2560f }, Xs("Background(Clone)"));
 
         float first = Xs("BackgroundObject(Clone)", above: true).Min();
