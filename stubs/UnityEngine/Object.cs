@@ -2,7 +2,6 @@
 // a plain replacement so the game's scripts run here. No rendering, no physics, no network.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {

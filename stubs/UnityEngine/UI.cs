@@ -1,7 +1,6 @@
 // Stand-in for the engine's UI, event and scene packages (UnityEngine.UI, .Events, .EventSystems,
 // .SceneManagement) and the community UI Extensions' HorizontalScrollSnap: the values and events the
 // scripts use. Nothing is drawn or laid out.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine.Events
