@@ -178,18 +178,11 @@ public static class GameScene
         return label;
     }
 
-    /// <summary>A child object: parented first, so that a prefab's children stay out of the scene.</summary>
+    /// <summary>A child object; built while the scene is, so nothing wakes before it is parented.</summary>
     static GameObject Child(GameObject parent, string name, params Type[] components)
     {
-        GameObject child = new GameObject(name, Array.IndexOf(components, typeof(RectTransform)) >= 0 ? new[] { typeof(RectTransform) } : new Type[0]);
+        GameObject child = new GameObject(name, components);
         child.transform.SetParent(parent.transform, false);
-        foreach (Type type in components)
-        {
-            if (type != typeof(RectTransform))
-            {
-                child.AddComponent(type);
-            }
-        }
         return child;
     }
 }

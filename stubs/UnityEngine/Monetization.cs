@@ -72,9 +72,7 @@ namespace UnityEngine.Purchasing
     {
         public string id { get; }
         public string storeSpecificId { get; }
-        public ProductType type { get; }
-
-        public ProductDefinition(string id, ProductType type) { this.id = id; storeSpecificId = id; this.type = type; }
+        public ProductDefinition(string id) { this.id = id; storeSpecificId = id; }
     }
 
     public class Product
@@ -132,7 +130,7 @@ namespace UnityEngine.Purchasing
 
         public ConfigurationBuilder AddProduct(string id, ProductType type)
         {
-            products.Add(new Product(new ProductDefinition(id, type)));
+            products.Add(new Product(new ProductDefinition(id)));
             return this;
         }
     }

@@ -129,12 +129,9 @@ namespace UnityEngine.UI.Extensions
 
         public SelectionPageChangedEvent OnSelectionPageChangedEvent = new SelectionPageChangedEvent();
 
-        public int CurrentPage { get; private set; }
-
         /// <summary>Snaps to a page and announces it, as a finished swipe does.</summary>
         public void ChangePage(int page)
         {
-            CurrentPage = page;
             OnSelectionPageChangedEvent.Invoke(page);
         }
     }
