@@ -102,11 +102,12 @@ public static class GameScene
         game.noAds.GetComponent<FadeObject>().condition = FadeObject.Condition.gameStarted;
         game.restore = Child(canvas, "Restore", typeof(RectTransform), typeof(Image), typeof(HoveredObjectScript));
 
-        game.howtoOverlay = Child(canvas, "HowTo", typeof(RectTransform));
+        game.howtoOverlay = Child(canvas, "HowTo", typeof(RectTransform), typeof(Image));
         Label(game.howtoOverlay, "HowTo1Text", "", 1f);
         Label(game.howtoOverlay, "HowTo2Text", "", 1f);
         Child(game.howtoOverlay, "Hand", typeof(RectTransform), typeof(Image), typeof(ObjectBlink));
-        game.howtoOverlay2 = Child(canvas, "HowTo2", typeof(RectTransform));
+        game.howtoOverlay2 = Child(canvas, "HowTo2", typeof(RectTransform), typeof(Image));
+        game.howtoOverlay2.GetComponent<Image>().color = new Color(1f, 1f, 1f, 0f);
         Label(game.howtoOverlay2, "HowTo3Text", "", 0f);
         Label(game.howtoOverlay2, "HowTo4Text", "", 0f);
 

@@ -271,6 +271,12 @@ public class GameControl : MonoBehaviour
         planetScrollSnap.OnSelectionPageChangedEvent.AddListener(OnPlanetSelectionChanged);
         backgroundScrollSnap.OnSelectionPageChangedEvent.AddListener(OnBackgroundSelectionChanged);
 
+        GameObject.Find("HowTo1Text").GetComponent<Text>().text = MultiLingual.instance.translateThis("HOLD:\nGRAVITY ON").ToUpper();
+        GameObject.Find("HowTo2Text").GetComponent<Text>().text = MultiLingual.instance.translateThis("RELEASE:\nGRAVITY OFF").ToUpper();
+        GameObject.Find("HowTo3Text").GetComponent<Text>().text = MultiLingual.instance.translateThis("USE GRAVITY\nTO STEER").ToUpper();
+        GameObject.Find("HowTo4Text").GetComponent<Text>().text = MultiLingual.instance.translateThis("DON'T CRASH\nINTO PLANETS").ToUpper();
+        GameObject.Find("RestartText").GetComponent<Text>().text = MultiLingual.instance.translateThis("TAP TO RESTART").ToUpper();
+
         // A continue reload: restores the score and multiplier saved before the reload and skips
         // the how-to. It deletes the key at once, so a later reload starts fresh, and sets
         // hasReactivatedBefore, which allows only one continue per run.
@@ -294,12 +300,6 @@ public class GameControl : MonoBehaviour
             backgroundId = PlayerPrefs.GetInt("background");
         }
 
-
-        GameObject.Find("HowTo1Text").GetComponent<Text>().text = MultiLingual.instance.translateThis("HOLD:\nGRAVITY ON").ToUpper();
-        GameObject.Find("HowTo2Text").GetComponent<Text>().text = MultiLingual.instance.translateThis("RELEASE:\nGRAVITY OFF").ToUpper();
-        GameObject.Find("HowTo3Text").GetComponent<Text>().text = MultiLingual.instance.translateThis("USE GRAVITY\nTO STEER").ToUpper();
-        GameObject.Find("HowTo4Text").GetComponent<Text>().text = MultiLingual.instance.translateThis("DON'T CRASH\nINTO PLANETS").ToUpper();
-        GameObject.Find("RestartText").GetComponent<Text>().text = MultiLingual.instance.translateThis("TAP TO RESTART").ToUpper();
 
         //RateBox
         if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)

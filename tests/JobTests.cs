@@ -184,11 +184,22 @@ public class JobTests : GameTest
         Assert.False(Active("HowTo"));
         Assert.Equal(1, Scoring.instance.reactivateCounter);
 
-        Run("frames 20", "enter Hero StartTrigger", "frames 1");
+        StartRun();
+        Run("frames 240", "press", "frames 30");
+        Assert.False(Game.isGravityEnabled);
+        Run("release", "frames 30");
+        Assert.True(Game.isGravityEnabled);
         Pass(3);
         Crash();
         Assert.False(Active("Reactivate"));
         Assert.True(Active("GameOver"));
+        Assert.Equal("TAP TO RESTART", Text("RestartText").text);
+
+        GameControl before = Game;
+        Run("press", "frames 1", "frames 1");
+        Assert.NotSame(before, Game);
+        Assert.Equal(2, Scoring.instance.totalNumberOfGames);
+        Assert.DoesNotContain("Exception", Output);
     }
 
     [Fact]

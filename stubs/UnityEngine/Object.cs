@@ -135,14 +135,17 @@ namespace UnityEngine
             return found.ToArray();
         }
 
+        // Self always, even when inactive; then the active children, depth first.
         static void Collect<T>(GameObject go, List<T> found)
         {
-            if (!go.activeInHierarchy) return;
             foreach (Component c in go.components)
             {
                 if (!c.destroyed && c is T t) found.Add(t);
             }
-            foreach (Transform child in go.transform.children) Collect(child.gameObject, found);
+            foreach (Transform child in go.transform.children)
+            {
+                if (child.gameObject.activeInHierarchy) Collect(child.gameObject, found);
+            }
         }
 
         public T GetComponentInParent<T>()
