@@ -173,8 +173,8 @@ public class GameControl : MonoBehaviour
         // Must run before the hint checks and high score display below, which read Scoring fields.
         Scoring.instance.initializeScore();
 
-        // At most one hint prompt ever: hintShown is set before the alert is shown, so declining
-        // still marks it. Thresholds are checked by exact game count (3, 5, 10) and then any count
+        // At most one hint prompt ever: hintShown is set before the alert is shown, and either
+        // answer saves it. Thresholds are checked by exact game count (3, 5, 10) and then any count
         // above 10, each with a rising total score limit, e.g. 5 games with at most 50 total
         // points.
         if (Scoring.instance.totalNumberOfGames == 3 && Scoring.instance.totalScore <= 20 && Scoring.instance.hintShown == 0)
@@ -188,7 +188,7 @@ public class GameControl : MonoBehaviour
                 () => showHelpVideo()
             ).SetNegativeButton(
                 MultiLingual.instance.translateThis("No"),
-                null
+                () => Scoring.instance.saveScore()
             ).Show();
         }
         else if (Scoring.instance.totalNumberOfGames == 5 && Scoring.instance.totalScore <= 50 && Scoring.instance.hintShown == 0)
@@ -202,7 +202,7 @@ public class GameControl : MonoBehaviour
                 () => showHelpVideo()
             ).SetNegativeButton(
                 MultiLingual.instance.translateThis("No"),
-                null
+                () => Scoring.instance.saveScore()
             ).Show();
         }
         else if (Scoring.instance.totalNumberOfGames == 10 && Scoring.instance.totalScore <= 100 && Scoring.instance.hintShown == 0)
@@ -216,7 +216,7 @@ public class GameControl : MonoBehaviour
                 () => showHelpVideo()
             ).SetNegativeButton(
                 MultiLingual.instance.translateThis("No"),
-                null
+                () => Scoring.instance.saveScore()
             ).Show();
         }
         else if (Scoring.instance.totalNumberOfGames > 10 && Scoring.instance.totalScore <= 500 && Scoring.instance.hintShown == 0)
@@ -230,7 +230,7 @@ public class GameControl : MonoBehaviour
                 () => showHelpVideo()
             ).SetNegativeButton(
                 MultiLingual.instance.translateThis("No"),
-                null
+                () => Scoring.instance.saveScore()
             ).Show();
         }
 
@@ -387,7 +387,7 @@ public class GameControl : MonoBehaviour
                     bonusTextVisible = true;
                     break;
                 // Only values 1, 2 and 4 set the text; other values keep the old text but still
-                // make it visible. Only the plain slalom text is translated.
+                // make it visible.
                 case "slalom":
                     if (addThis == 1)
                     {
@@ -395,11 +395,11 @@ public class GameControl : MonoBehaviour
                     }
                     else if (addThis == 2)
                     {
-                        bonus2Text.text = "Mega slalom!" + "\n(+" + add + ")";
+                        bonus2Text.text = MultiLingual.instance.translateThis("Mega slalom!") + "\n(+" + add + ")";
                     }
                     else if (addThis == 4)
                     {
-                        bonus2Text.text = "Giga slalom!" + "\n(+" + add + ")";
+                        bonus2Text.text = MultiLingual.instance.translateThis("Giga slalom!") + "\n(+" + add + ")";
                     }
                     c = bonus2Text.color;
                     c.a = 1f;
@@ -1080,7 +1080,7 @@ public class GameControl : MonoBehaviour
                             // to 0. A stored 0 is raised to 1 first, so the first day counts.
                             System.DateTime today = System.DateTime.Today;
                             if(Scoring.instance.playedDaysInARow == 0) {
-                                Scoring.instance.playedDaysInARow = 1;
+                                Scoring.instance.setScore("playedDaysInARow", 1);
                             }
                             if (today != Scoring.instance.lastTimePlayed)
                             {

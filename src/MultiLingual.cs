@@ -151,16 +151,15 @@ public class MultiLingual : MonoBehaviour
                     return (input);
                 }
 
-            // Each translation decides its own line break. A "\n" inside a word, as in some lines
-            // below, breaks the displayed word at that point.
+            // Each translation decides its own line break.
             case "USE GRAVITY\nTO STEER":
                 {
                     if (systemLanguage == SystemLanguage.German) { return "Nutze Schwerkraft\nzum steuern"; }
-                    if (systemLanguage == SystemLanguage.Arabic) { return "استخدام الجاذبي\nة لتوجيه"; }
+                    if (systemLanguage == SystemLanguage.Arabic) { return "استخدام الجاذبية\nلتوجيه"; }
                     if (systemLanguage == SystemLanguage.Spanish) { return "Utilice gravedad\npara dirigir"; }
                     if (systemLanguage == SystemLanguage.French) { return "Utiliser la gravité\npour diriger"; }
                     if (systemLanguage == SystemLanguage.Italian) { return "Uso di gravità\nper guidare"; }
-                    if (systemLanguage == SystemLanguage.Hebrew) { return "השימוש הכב\nידה כדי לנווט"; }
+                    if (systemLanguage == SystemLanguage.Hebrew) { return "השימוש הכבידה\nכדי לנווט"; }
                     if (systemLanguage == SystemLanguage.Japanese) { return "操縦するために重力を使用してください。"; }
                     if (systemLanguage == SystemLanguage.Korean) { return "중력을 사용\n 하 여 조정"; }
                     if (systemLanguage == SystemLanguage.Dutch) { return "Gebruik van de\nzwaartekracht te sturen"; }
@@ -186,7 +185,7 @@ public class MultiLingual : MonoBehaviour
                     if (systemLanguage == SystemLanguage.Spanish) { return "No choque\nen planetas"; }
                     if (systemLanguage == SystemLanguage.French) { return "Ne pas planter\nen planètes"; }
                     if (systemLanguage == SystemLanguage.Italian) { return "Non crash\nin pianeti"; }
-                    if (systemLanguage == SystemLanguage.Hebrew) { return "לא לקרוס ל\nתוך כוכבי לכת"; }
+                    if (systemLanguage == SystemLanguage.Hebrew) { return "לא לקרוס לתוך\nכוכבי לכת"; }
                     if (systemLanguage == SystemLanguage.Japanese) { return "クラッシュ\nしない惑星に"; }
                     if (systemLanguage == SystemLanguage.Korean) { return "충돌 하지 않습니다\n 행성으로"; }
                     if (systemLanguage == SystemLanguage.Dutch) { return "Geen crash\nin planeten"; }
@@ -348,8 +347,8 @@ public class MultiLingual : MonoBehaviour
                 if (systemLanguage == SystemLanguage.ChineseTraditional) { return "點擊重新啟動"; }
                     return (input);
                 }
-            // A single word with one translation per language. The Turkish line inserts a "\n"
-            // inside the text.
+            // A single word with one translation per language. The Turkish line breaks after its
+            // first word.
             case "REACTIVATE":
                 {
                     if (systemLanguage == SystemLanguage.German) { return "Reaktivieren"; }
@@ -367,7 +366,7 @@ public class MultiLingual : MonoBehaviour
                     if (systemLanguage == SystemLanguage.Russian) { return "Pеактивировать"; }
                     if (systemLanguage == SystemLanguage.Swedish) { return "Aktivera"; }
                     if (systemLanguage == SystemLanguage.Thai) { return "ฟื้นฟู"; }
-                    if (systemLanguage == SystemLanguage.Turkish) { return "Yenide\nnetkinleştirme"; }
+                    if (systemLanguage == SystemLanguage.Turkish) { return "Yeniden\netkinleştirme"; }
                     if (systemLanguage == SystemLanguage.Vietnamese) { return "Kích hoạt lại"; }
                     if (systemLanguage == SystemLanguage.ChineseSimplified) { return "重新激活"; }
                     if (systemLanguage == SystemLanguage.ChineseTraditional) { return "重新激活"; }
@@ -694,9 +693,7 @@ public class MultiLingual : MonoBehaviour
                 if (systemLanguage == SystemLanguage.German) { return "Passiere 50 Bälle am Stück"; }
                 if (systemLanguage == SystemLanguage.Arabic) { return "تمر ب 50 كرات على التوالي"; }
                 if (systemLanguage == SystemLanguage.Spanish) { return "Pase por 50 bolas seguidas"; }
-                // This return ends the lookup for French and does not fall through to the English
-                // input.
-                if (systemLanguage == SystemLanguage.French) { return ""; }
+                if (systemLanguage == SystemLanguage.French) { return "Passez par 50 balles de suite"; }
                 if (systemLanguage == SystemLanguage.Italian) { return "Passa con 50 palle di fila"; }
                 if (systemLanguage == SystemLanguage.Hebrew) { return "לעבור על ידי 50 כדורים ברציפות"; }
                 if (systemLanguage == SystemLanguage.Japanese) { return "50のボールを連続して通過する"; }
@@ -707,8 +704,7 @@ public class MultiLingual : MonoBehaviour
                 if (systemLanguage == SystemLanguage.Portuguese) { return "Passe por 50 bolas seguidas"; }
                 if (systemLanguage == SystemLanguage.Russian) { return "Пройдите 50 шаров подряд";; }
                 if (systemLanguage == SystemLanguage.Swedish) { return "Passera 50 bollar i rad"; }
-                // This string starts with a space, which will show as leading blank space.
-                if (systemLanguage == SystemLanguage.Thai) { return " ผ่าน 50 ลูกในแถว"; }
+                if (systemLanguage == SystemLanguage.Thai) { return "ผ่าน 50 ลูกในแถว"; }
                 if (systemLanguage == SystemLanguage.Turkish) { return "Üst üste 50 top geç"; }
                 if (systemLanguage == SystemLanguage.Vietnamese) { return "Vượt qua 50 quả bóng liên tiếp"; }
                 if (systemLanguage == SystemLanguage.ChineseSimplified) { return "连续传球50球"; }
@@ -991,12 +987,12 @@ public class MultiLingual : MonoBehaviour
                 if (systemLanguage == SystemLanguage.French) { return "Non"; }
                 if (systemLanguage == SystemLanguage.Italian) { return "No"; }
                 if (systemLanguage == SystemLanguage.Hebrew) { return "לא"; }
-                if (systemLanguage == SystemLanguage.Japanese) { return "No"; }
+                if (systemLanguage == SystemLanguage.Japanese) { return "いいえ"; }
                 if (systemLanguage == SystemLanguage.Korean) { return "아니"; }
                 if (systemLanguage == SystemLanguage.Dutch) { return "Nee"; }
                 if (systemLanguage == SystemLanguage.Norwegian) { return "Nei"; }
                 if (systemLanguage == SystemLanguage.Polish) { return "Nie"; }
-                if (systemLanguage == SystemLanguage.Portuguese) { return "No"; }
+                if (systemLanguage == SystemLanguage.Portuguese) { return "Não"; }
                 if (systemLanguage == SystemLanguage.Russian) { return "нет"; }
                 if (systemLanguage == SystemLanguage.Swedish) { return "Nej"; }
                 if (systemLanguage == SystemLanguage.Thai) { return "ไม่"; }

@@ -53,6 +53,12 @@ public class JobTests : GameTest
 
         Launch();
         Assert.Null(PaperPlaneTools.Alert.Open);
+
+        Stats(s => { s.totalNumberOfGames = 5; s.totalScore = 50; });
+        Launch();
+        Run("alert negative");
+        Launch();
+        Assert.Null(PaperPlaneTools.Alert.Open);
     }
 
     [Fact]

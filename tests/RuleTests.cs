@@ -168,11 +168,12 @@ public class RuleTests : GameTest
     [InlineData(0, 0, 1)]
     public void DayStreakGrowsOnTheNextDayAndBreaksOnAGap(int daysAgo, int streak, int expected)
     {
-        Stats(s => { s.lastTimePlayed = DateTime.Today.AddDays(-daysAgo); s.playedDaysInARow = streak; });
+        Stats(s => { s.lastTimePlayed = DateTime.Today.AddDays(-daysAgo); s.playedDaysInARow = streak; s.maxPlayedDaysInARow = streak; });
         Launch();
         StartRun();
 
         Assert.Equal(expected, Scoring.instance.playedDaysInARow);
+        Assert.Equal(Math.Max(streak, expected), Scoring.instance.maxPlayedDaysInARow);
         Assert.Equal(DateTime.Today, Scoring.instance.lastTimePlayed);
     }
 
@@ -200,6 +201,26 @@ public class RuleTests : GameTest
         Launch(language: SystemLanguage.German);
         Assert.Equal("Ja", MultiLingual.instance.translateThis("Yes"));
         Assert.Equal("yes", MultiLingual.instance.translateThis("yes"));
+        Game.addBonusScore(2, "slalom");
+        Assert.Equal("Mega-Slalom!\n(+1)", Text("Bonus2").text);
+
+        // No empty text, no English left over, no blank in front and no break inside a word.
+        MultiLingual words = MultiLingual.instance;
+        words.systemLanguage = SystemLanguage.French;
+        Assert.Equal("Passez par 50 balles de suite", words.translateThis("Pass by 50 balls in a row"));
+        words.systemLanguage = SystemLanguage.Thai;
+        Assert.Equal("ผ่าน 50 ลูกในแถว", words.translateThis("Pass by 50 balls in a row"));
+        words.systemLanguage = SystemLanguage.Japanese;
+        Assert.Equal("いいえ", words.translateThis("No"));
+        words.systemLanguage = SystemLanguage.Portuguese;
+        Assert.Equal("Não", words.translateThis("No"));
+        words.systemLanguage = SystemLanguage.Turkish;
+        Assert.Equal("Yeniden\netkinleştirme", words.translateThis("REACTIVATE"));
+        words.systemLanguage = SystemLanguage.Arabic;
+        Assert.Equal("استخدام الجاذبية\nلتوجيه", words.translateThis("USE GRAVITY\nTO STEER"));
+        words.systemLanguage = SystemLanguage.Hebrew;
+        Assert.Equal("השימוש הכבידה\nכדי לנווט", words.translateThis("USE GRAVITY\nTO STEER"));
+        Assert.Equal("לא לקרוס לתוך\nכוכבי לכת", words.translateThis("DON'T CRASH\nINTO PLANETS"));
 
         Launch(language: SystemLanguage.Danish);
         Assert.Equal("Yes", MultiLingual.instance.translateThis("Yes"));
