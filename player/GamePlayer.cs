@@ -13,7 +13,7 @@ public static class GamePlayer
     public static void Launch(string dataPath, RuntimePlatform platform, SystemLanguage language)
     {
         StandIn.Reset(dataPath, platform, language);
-        PaperPlaneTools.Alert.Open = null;
+        PaperPlaneTools.Alert.CloseAll();
         StandIn.RegisterScene(GameScene.Name, GameScene.Build);
         StandIn.Launch(typeof(GameControl).Assembly);
     }
@@ -146,11 +146,11 @@ public static class GamePlayer
             foreach (Graphic g in go.GetComponents<Graphic>())
             {
                 string text = g is Text t ? " \"" + t.text.Replace("\n", "\\n") + "\"" : "";
-                Console.WriteLine("  " + g.GetType().Name + " " + go.name + state + " alpha " + Format(g.color.a) + text);
+                Console.WriteLine("  " + g.GetType().Name + " " + go.name + state + " alpha " + Format(g.color.a) + text + SpritePath(g is Image i ? i.sprite : null));
             }
             foreach (SpriteRenderer r in go.GetComponents<SpriteRenderer>())
             {
-                Console.WriteLine("  SpriteRenderer " + go.name + state + " alpha " + Format(r.color.a) + " material alpha " + Format(r.material.color.a));
+                Console.WriteLine("  SpriteRenderer " + go.name + state + " alpha " + Format(r.color.a) + " material alpha " + Format(r.material.color.a) + SpritePath(r.sprite));
             }
             foreach (PointEffector2D e in go.GetComponents<PointEffector2D>())
             {
@@ -165,6 +165,12 @@ public static class GamePlayer
                 Console.WriteLine("  Canvas " + go.name + (c.enabled ? " enabled" : " disabled"));
             }
         }
+    }
+
+    /// <summary>The Resources path a sprite was loaded from, if any.</summary>
+    static string SpritePath(Sprite sprite)
+    {
+        return sprite != null ? " sprite " + sprite.name : "";
     }
 
     static string Format(float value)

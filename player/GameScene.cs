@@ -21,6 +21,7 @@ public static class GameScene
         control.AddComponent<Persistence>();
         control.AddComponent<MultiLingual>();
         game.hasNewAssetsUnlocked = false;
+        game.gamePreStarted = false;
 
         GameObject cameraObject = new GameObject("Main Camera");
         cameraObject.AddComponent<Camera>();
@@ -153,13 +154,15 @@ public static class GameScene
         view.GetComponent<ScrollView>().test = snap;
         snap.OnSelectionPageChangedEvent.AddListener(menuScript.scrollViewStopped);
         GameObject viewport = Child(view, "Viewport", typeof(RectTransform));
-        Child(viewport, contentName, typeof(RectTransform), typeof(PreviewScrollScript)).GetComponent<PreviewScrollScript>().type = type;
+        GameObject content = Child(viewport, contentName, typeof(RectTransform), typeof(PreviewScrollScript));
+        content.GetComponent<PreviewScrollScript>().type = type;
+        view.GetComponent<ScrollRect>().content = (RectTransform)content.transform;
         return snap;
     }
 
     static GameObject Preview(Type previewType)
     {
-        GameObject preview = StandIn.Prefab(previewType.Name, typeof(RectTransform), typeof(Button), typeof(Image), previewType);
+        GameObject preview = StandIn.Prefab(previewType.Name, typeof(RectTransform), typeof(Button), previewType);
         Child(preview, "image", typeof(RectTransform), typeof(Image));
         Label(preview, "InfoText", "", 1f);
         Child(preview, "InfoBadge", typeof(RectTransform), typeof(Image)).SetActive(false);

@@ -8,7 +8,7 @@ using UnityEngine;
 public class PlanetRow : MonoBehaviour
 {
     public Planet planetPrefab;
-    public int count = 10;
+    public int count = 60;
     public float spacing = 20f;
     public float offsetY = 6f;
 

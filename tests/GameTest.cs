@@ -85,10 +85,10 @@ public abstract class GameTest : IDisposable
         return Object(name).activeInHierarchy;
     }
 
-    /// <summary>The hero enters the start trigger after the first 0.3 s.</summary>
+    /// <summary>After the first 0.3 s a tap arms the start, then the hero enters the start trigger.</summary>
     protected void StartRun()
     {
-        Run("frames 20", "move Hero -1 -3", "enter Hero StartTrigger", "exit Hero StartTrigger", "frames 1");
+        Run("frames 20", "press", "frames 1", "release", "frames 1", "move Hero -1 -3", "enter Hero StartTrigger", "exit Hero StartTrigger", "frames 1");
     }
 
     /// <summary>Passes Planet1 (above the path) and Planet2 (below) as far as "passes" says.</summary>

@@ -66,7 +66,9 @@ public class JobTests : GameTest
     {
         Stats(s => { s.lastTimePlayed = DateTime.Today.AddDays(-1); s.playedDaysInARow = 1; });
         Launch();
-        Run("press");
+        Run("frames 20", "move Hero -1 -3", "enter Hero StartTrigger", "exit Hero StartTrigger", "frames 1");
+        Assert.False(Game.gameStarted);
+        Assert.DoesNotContain("Booooom!!!", Output);
         StartRun();
 
         Assert.True(Game.gameStarted);

@@ -1,15 +1,21 @@
 // Stand-in for the rate-box plugin's native dialog: Show prints the title, the message and the
 // buttons, and the alert stays open until the player answers it (Answer), which runs that button's
-// action.
+// action. Alerts stack: one shown while another is open waits under it.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace PaperPlaneTools
 {
     public class Alert
     {
-        /// <summary>The alert on screen, or null.</summary>
-        public static Alert Open;
+        private static readonly List<Alert> open = new List<Alert>();
+
+        /// <summary>The newest open alert, the one on screen, or null.</summary>
+        public static Alert Open
+        {
+            get { return open.Count > 0 ? open[open.Count - 1] : null; }
+        }
 
         private string title;
         private string message;
@@ -46,7 +52,7 @@ namespace PaperPlaneTools
 
         public void Show()
         {
-            Open = this;
+            open.Add(this);
             Debug.Log("Alert: " + title + "\n  " + message);
             string[] kinds = { "positive", "negative", "neutral" };
             for (int i = 0; i < texts.Length; i++)
@@ -58,17 +64,24 @@ namespace PaperPlaneTools
             }
         }
 
-        /// <summary>Answers the open alert with "positive", "negative" or "neutral"; false when
-        /// there is no alert or no such button.</summary>
+        /// <summary>Closes every open alert, as a relaunch does.</summary>
+        public static void CloseAll()
+        {
+            open.Clear();
+        }
+
+        /// <summary>Answers the newest open alert with "positive", "negative" or "neutral"; false
+        /// when there is no alert or no such button. The one under it is then open.</summary>
         public static bool Answer(string button)
         {
             int index = Array.IndexOf(new[] { "positive", "negative", "neutral" }, button);
-            if (Open == null || index < 0 || Open.texts[index] == null)
+            Alert alert = Open;
+            if (alert == null || index < 0 || alert.texts[index] == null)
             {
                 return false;
             }
-            Action action = Open.actions[index];
-            Open = null;
+            Action action = alert.actions[index];
+            open.Remove(alert);
             if (action != null)
             {
                 action();

@@ -115,6 +115,7 @@ namespace UnityEngine.UI
 
     public class ScrollRect : Behaviour
     {
+        public RectTransform content;
         public Vector2 velocity;
     }
 }
@@ -129,9 +130,16 @@ namespace UnityEngine.UI.Extensions
 
         public SelectionPageChangedEvent OnSelectionPageChangedEvent = new SelectionPageChangedEvent();
 
-        /// <summary>Snaps to a page and announces it, as a finished swipe does.</summary>
+        /// <summary>Snaps to a page and announces it, as a finished swipe does; the pages are the
+        /// scroll rect's content children, and there is no snap to a page outside them.</summary>
         public void ChangePage(int page)
         {
+            int pages = GetComponent<ScrollRect>().content.children.Count;
+            if (page < 0 || page >= pages)
+            {
+                Debug.Log(name + " has no page " + page + " (pages 0.." + (pages - 1) + "); it stays");
+                return;
+            }
             OnSelectionPageChangedEvent.Invoke(page);
         }
     }
