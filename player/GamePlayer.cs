@@ -95,8 +95,9 @@ public static class GamePlayer
                 GameObject view = Active(w[1]);
                 ScrollView scrollView = view.GetComponent<ScrollView>();
                 StandIn.Guard(scrollView.StartDrag);
-                view.GetComponentInChildren<PreviewScrollScript>().GetComponent<RectTransform>().offsetMin = new Vector2(Number(w[2]), 0f);
-                view.GetComponent<ScrollRect>().velocity = new Vector2(Number(w[3]), 0f);
+                ScrollRect scrollRect = view.GetComponent<ScrollRect>();
+                scrollRect.content.offsetMin = new Vector2(Number(w[2]), 0f);
+                scrollRect.velocity = new Vector2(Number(w[3]), 0f);
                 StandIn.Guard(scrollView.EndDrag);
                 break;
             case "alert":

@@ -205,22 +205,22 @@ public class RuleTests : GameTest
         Assert.Equal("Mega-Slalom!\n(+1)", Text("Bonus2").text);
 
         // No empty text, no English left over, no blank in front and no break inside a word.
-        MultiLingual words = MultiLingual.instance;
-        words.systemLanguage = SystemLanguage.French;
-        Assert.Equal("Passez par 50 balles de suite", words.translateThis("Pass by 50 balls in a row"));
-        words.systemLanguage = SystemLanguage.Thai;
-        Assert.Equal("ผ่าน 50 ลูกในแถว", words.translateThis("Pass by 50 balls in a row"));
-        words.systemLanguage = SystemLanguage.Japanese;
-        Assert.Equal("いいえ", words.translateThis("No"));
-        words.systemLanguage = SystemLanguage.Portuguese;
-        Assert.Equal("Não", words.translateThis("No"));
-        words.systemLanguage = SystemLanguage.Turkish;
-        Assert.Equal("Yeniden\netkinleştirme", words.translateThis("REACTIVATE"));
-        words.systemLanguage = SystemLanguage.Arabic;
-        Assert.Equal("استخدام الجاذبية\nلتوجيه", words.translateThis("USE GRAVITY\nTO STEER"));
-        words.systemLanguage = SystemLanguage.Hebrew;
-        Assert.Equal("השימוש הכבידה\nכדי לנווט", words.translateThis("USE GRAVITY\nTO STEER"));
-        Assert.Equal("לא לקרוס לתוך\nכוכבי לכת", words.translateThis("DON'T CRASH\nINTO PLANETS"));
+        (SystemLanguage, string, string)[] mended =
+        {
+            (SystemLanguage.French, "Pass by 50 balls in a row", "Passez par 50 balles de suite"),
+            (SystemLanguage.Thai, "Pass by 50 balls in a row", "ผ่าน 50 ลูกในแถว"),
+            (SystemLanguage.Japanese, "No", "いいえ"),
+            (SystemLanguage.Portuguese, "No", "Não"),
+            (SystemLanguage.Turkish, "REACTIVATE", "Yeniden\netkinleştirme"),
+            (SystemLanguage.Arabic, "USE GRAVITY\nTO STEER", "استخدام الجاذبية\nلتوجيه"),
+            (SystemLanguage.Hebrew, "USE GRAVITY\nTO STEER", "השימוש הכבידה\nכדי לנווט"),
+            (SystemLanguage.Hebrew, "DON'T CRASH\nINTO PLANETS", "לא לקרוס לתוך\nכוכבי לכת"),
+        };
+        foreach ((SystemLanguage language, string phrase, string text) in mended)
+        {
+            MultiLingual.instance.systemLanguage = language;
+            Assert.Equal(text, MultiLingual.instance.translateThis(phrase));
+        }
 
         Launch(language: SystemLanguage.Danish);
         Assert.Equal("Yes", MultiLingual.instance.translateThis("Yes"));
