@@ -145,7 +145,7 @@ public class BackgroundPreview : MonoBehaviour
                 }
                 break;
             case "highspeed":
-                targetStat = Scoring.instance.highScore;
+                targetStat = Scoring.instance.maxSpeed;
                 if (targetStat >= targetGoal)
                 {
                     goalAchieved = true;

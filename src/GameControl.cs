@@ -991,7 +991,7 @@ public class GameControl : MonoBehaviour
                     Button backgroundButton = menuCanvas.transform.Find("Backgrounds").gameObject.GetComponent<Button>();
                     Button tutorialVideoButton = menuCanvas.transform.Find("TutorialVideo").gameObject.GetComponent<Button>();
 
-                    ColorBlock backgroundButtonColorBlock = new ColorBlock();
+                    ColorBlock backgroundButtonColorBlock = planetsButton.colors;
                     // Color components here are far above 1, so they are used well beyond Unity's
                     // 0 to 1 color range.
                     backgroundButtonColorBlock.normalColor = new Color(255f, 242f, 0, 255f);
@@ -1208,7 +1208,7 @@ public class GameControl : MonoBehaviour
         Button backgroundButton = menuCanvas.transform.Find("Backgrounds").gameObject.GetComponent<Button>();
         Button tutorialVideoButton = menuCanvas.transform.Find("TutorialVideo").gameObject.GetComponent<Button>();
 
-        ColorBlock backgroundButtonColorBlock = new ColorBlock();
+        ColorBlock backgroundButtonColorBlock = planetsButton.colors;
         backgroundButtonColorBlock.normalColor = new Color(255f, 242f, 0, 255f);
         backgroundButtonColorBlock.highlightedColor = new Color(255f, 242f, 0, 255f);
         backgroundButtonColorBlock.colorMultiplier = 1f;

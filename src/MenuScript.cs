@@ -26,9 +26,9 @@ public class MenuScript : MonoBehaviour
 		Button backgroundButton = MenuCanvasComponent().transform.Find("Backgrounds").gameObject.GetComponent<Button>();
 		Button tutorialButton = MenuCanvasComponent().transform.Find("TutorialVideo").gameObject.GetComponent<Button>();
 		
-		// A fresh ColorBlock starts with all other states (pressed, disabled) at default zero
-		// values, so only normal and highlighted are meaningful here.
-		ColorBlock cb = new ColorBlock();
+		// The block starts from the button's own colors, so the other states (pressed, selected,
+		// disabled) and the fade keep their values; only normal and highlighted change here.
+		ColorBlock cb = planetButton.colors;
 		// Color takes 0..1 floats, so components above 1 act the same as 1 once clamped; the
 		// active tab gets this tint.
 		cb.normalColor = new Color(255,242,0,255);
@@ -56,7 +56,7 @@ public class MenuScript : MonoBehaviour
 		Button backgroundButton = MenuCanvasComponent().transform.Find("Backgrounds").gameObject.GetComponent<Button>();
 		Button tutorialButton = MenuCanvasComponent().transform.Find("TutorialVideo").gameObject.GetComponent<Button>();
 		
-		ColorBlock cb = new ColorBlock();
+		ColorBlock cb = planetButton.colors;
 		cb.normalColor = new Color(255,242,0,255);
 		cb.highlightedColor = new Color(255,242,0,255);
 		cb.colorMultiplier = 1;
@@ -82,7 +82,7 @@ public class MenuScript : MonoBehaviour
 		Button backgroundButton = MenuCanvasComponent().transform.Find("Backgrounds").gameObject.GetComponent<Button>();
 		Button tutorialButton = MenuCanvasComponent().transform.Find("TutorialVideo").gameObject.GetComponent<Button>();
 		
-		ColorBlock cb = new ColorBlock();
+		ColorBlock cb = planetButton.colors;
 		cb.normalColor = new Color(255,242,0,255);
 		cb.highlightedColor = new Color(255,242,0,255);
 		cb.colorMultiplier = 1;

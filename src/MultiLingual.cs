@@ -119,7 +119,7 @@ public class MultiLingual : MonoBehaviour
                     if (systemLanguage == SystemLanguage.Portuguese) { return "Imprensa: Gravitação em"; }
                     if (systemLanguage == SystemLanguage.Russian) { return "Удержание:\nГравитация по"; }
                     if (systemLanguage == SystemLanguage.Swedish) { return "Håll:\nGravitation på"; }
-                    if (systemLanguage == SystemLanguage.Thai) { return "กด:\nแรงโน้มถ่วงปิด"; }
+                    if (systemLanguage == SystemLanguage.Thai) { return "กด:\nแรงโน้มถ่วงเปิด"; }
                     if (systemLanguage == SystemLanguage.Turkish) { return "Tut:\nYer çekimi açık"; }
                     if (systemLanguage == SystemLanguage.Vietnamese) { return "Giữ:\nHấp dẫn trên"; }
                     if (systemLanguage == SystemLanguage.ChineseSimplified) { return "举行：引力"; }

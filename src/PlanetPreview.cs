@@ -131,8 +131,7 @@ public class PlanetPreview : MonoBehaviour
 					goalAchieved = true;
 				} 
 			break;
-			// "highspeed" compares against highScore, the same counter as "highscore".
-			case "highspeed": currentProgress = Scoring.instance.highScore;
+			case "highspeed": currentProgress = Scoring.instance.maxSpeed;
 				if(currentProgress >= goal) {
 					goalAchieved = true;
 				} 

@@ -204,11 +204,12 @@ public class RuleTests : GameTest
         Game.addBonusScore(2, "slalom");
         Assert.Equal("Mega-Slalom!\n(+1)", Text("Bonus2").text);
 
-        // No empty text, no English left over, no blank in front and no break inside a word.
+        // No empty text, no English left over, no wrong meaning, no blank in front and no break inside a word.
         (SystemLanguage, string, string)[] mended =
         {
             (SystemLanguage.French, "Pass by 50 balls in a row", "Passez par 50 balles de suite"),
             (SystemLanguage.Thai, "Pass by 50 balls in a row", "ผ่าน 50 ลูกในแถว"),
+            (SystemLanguage.Thai, "HOLD:\nGRAVITY ON", "กด:\nแรงโน้มถ่วงเปิด"),
             (SystemLanguage.Japanese, "No", "いいえ"),
             (SystemLanguage.Portuguese, "No", "Não"),
             (SystemLanguage.Turkish, "REACTIVATE", "Yeniden\netkinleştirme"),
