@@ -17,8 +17,7 @@ public class BackgroundObject : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Rotate adds to the current angle, so repeated reuse keeps stacking random turns within plus
-    /// or minus the def's angle each time.
+    /// Each reuse sets a new random angle within plus or minus the def's angle.
     /// </summary>
     public void rotateObjectRandomly(){
         int id = 0;
@@ -30,7 +29,7 @@ public class BackgroundObject : MonoBehaviour {
         int ra = bOD.getRotationAngle();
         // The int overload of Random.Range excludes the max, so with angle 15 the result is -15 to
         // 14.
-        this.transform.Rotate(0f,0f,UnityEngine.Random.Range(-ra,ra));
+        this.transform.rotation = Quaternion.Euler(0f,0f,UnityEngine.Random.Range(-ra,ra));
     }
 
     public void setObjectScale(float scale){

@@ -30,7 +30,7 @@ public class FadeObject : MonoBehaviour {
 		}
 
 		if (action == Action.fadeIn) {
-			transitionIsDone = false;
+			transitionIsDone = currentTranspareny >= 1f;
 
 			if (currentTranspareny <= 0) {
 				currentTranspareny = 0f;
@@ -70,7 +70,7 @@ public class FadeObject : MonoBehaviour {
 			}
 
 		} else if (action == Action.fadeOut) {
-			transitionIsDone = false;
+			transitionIsDone = currentTranspareny <= 0f;
 
 			if (currentTranspareny >= 1) {
 				currentTranspareny = 1f;

@@ -303,7 +303,7 @@ public class MultiLingual : MonoBehaviour
             case "Giga slalom!":
             {
                 if (systemLanguage == SystemLanguage.German) { return "Giga-Slalom!"; }
-                if (systemLanguage == SystemLanguage.Arabic) { return "ميجا التعرج"; }
+                if (systemLanguage == SystemLanguage.Arabic) { return "جيجا التعرج"; }
                 if (systemLanguage == SystemLanguage.Spanish) { return "Giga Slalom!"; }
                 if (systemLanguage == SystemLanguage.French) { return "Giga Slalom!"; }
                 if (systemLanguage == SystemLanguage.Italian) { return "Giga Slalom!"; }
@@ -316,7 +316,7 @@ public class MultiLingual : MonoBehaviour
                 if (systemLanguage == SystemLanguage.Portuguese) { return "Giga Slalom!"; }
                 if (systemLanguage == SystemLanguage.Russian) { return "Гига Слалом"; }
                 if (systemLanguage == SystemLanguage.Swedish) { return "Giga Slalom!"; }
-                if (systemLanguage == SystemLanguage.Thai) { return "สลาลอมเมกะ"; }
+                if (systemLanguage == SystemLanguage.Thai) { return "สลาลอมกิกะ"; }
                 if (systemLanguage == SystemLanguage.Turkish) { return "Giga slalom!"; }
                 if (systemLanguage == SystemLanguage.Vietnamese) { return "Siêu slalom!"; }
                 if (systemLanguage == SystemLanguage.ChineseSimplified) { return "伟大的障碍赛"; }
@@ -417,7 +417,7 @@ public class MultiLingual : MonoBehaviour
                 // on the similar lines below.
                 if (systemLanguage == SystemLanguage.Russian) { return "До 25 слаломов";; }
                 if (systemLanguage == SystemLanguage.Swedish) { return "Upp till 25 slalom"; }
-                if (systemLanguage == SystemLanguage.Thai) { return "ได้ถึง 25 เด้ง"; }
+                if (systemLanguage == SystemLanguage.Thai) { return "ได้ถึง 25 สลาลอม"; }
                 if (systemLanguage == SystemLanguage.Turkish) { return "25 slalom kadar"; }
                 if (systemLanguage == SystemLanguage.Vietnamese) { return "Lên tới 25 slaloms"; }
                 if (systemLanguage == SystemLanguage.ChineseSimplified) { return "做25回转"; }
@@ -440,7 +440,7 @@ public class MultiLingual : MonoBehaviour
                 if (systemLanguage == SystemLanguage.Portuguese) { return "Até 50 slaloms"; }
                 if (systemLanguage == SystemLanguage.Russian) { return "До 50 слаломов";; }
                 if (systemLanguage == SystemLanguage.Swedish) { return "Upp till 50 slalom"; }
-                if (systemLanguage == SystemLanguage.Thai) { return "ได้ถึง 50 เด้ง"; }
+                if (systemLanguage == SystemLanguage.Thai) { return "ได้ถึง 50 สลาลอม"; }
                 if (systemLanguage == SystemLanguage.Turkish) { return "50 slalom kadar"; }
                 if (systemLanguage == SystemLanguage.Vietnamese) { return "Lên tới 50 slaloms"; }
                 if (systemLanguage == SystemLanguage.ChineseSimplified) { return "做50回转"; }
@@ -888,7 +888,7 @@ public class MultiLingual : MonoBehaviour
                 if (systemLanguage == SystemLanguage.French) { return "Jamais"; }
                 if (systemLanguage == SystemLanguage.Italian) { return "Mai"; }
                 if (systemLanguage == SystemLanguage.Hebrew) { return "לעולם לא"; }
-                if (systemLanguage == SystemLanguage.Japanese) { return "絶対に"; }
+                if (systemLanguage == SystemLanguage.Japanese) { return "絶対にしない"; }
                 if (systemLanguage == SystemLanguage.Korean) { return "못"; }
                 if (systemLanguage == SystemLanguage.Dutch) { return "Nooit"; }
                 if (systemLanguage == SystemLanguage.Norwegian) { return "Aldri"; }

@@ -26,7 +26,7 @@ public class Persistence : MonoBehaviour
         if(File.Exists(Application.persistentDataPath + "/playerInfoV1.dat"))
         {
             BinaryFormatter binaryFormatter = new BinaryFormatter();
-            FileStream fileStream = File.Open(Application.persistentDataPath + "/playerInfoV1.dat", FileMode.Open);
+            using FileStream fileStream = File.Open(Application.persistentDataPath + "/playerInfoV1.dat", FileMode.Open);
 
             if(fileStream.Length != 0)
             {
@@ -50,7 +50,7 @@ public class Persistence : MonoBehaviour
     public void Save<T>(T anySerializedData)
     {
         BinaryFormatter binaryFormatter = new BinaryFormatter();
-        FileStream fileStream = File.Create(Application.persistentDataPath + "/playerInfoV1.dat");
+        using FileStream fileStream = File.Create(Application.persistentDataPath + "/playerInfoV1.dat");
         binaryFormatter.Serialize(fileStream, anySerializedData);
         fileStream.Close();
     }
