@@ -27,7 +27,7 @@ public class MenuScript : MonoBehaviour
 		Button tutorialButton = MenuCanvasComponent().transform.Find("TutorialVideo").gameObject.GetComponent<Button>();
 		
 		// The block starts from the button's own colors, so the other states (pressed, selected,
-		// disabled) and the fade keep their values; only normal and highlighted change here.
+		// disabled) and the fade keep their values; normal, highlighted and the multiplier change.
 		ColorBlock cb = planetButton.colors;
 		// Color takes 0..1 floats, so components above 1 act the same as 1 once clamped; the
 		// active tab gets this tint.
