@@ -606,7 +606,7 @@ public class GameControl : MonoBehaviour
         GameObject previews = GameObject.Find("BackgroundPreviews");
         for (int i = 0; i < backgroundList.Length; i++)
         {
-            BackgroundPreview previewController = Instantiate(backgroundPreviewPrefab, Vector2.zero, Quaternion.identity) as BackgroundPreview;
+            BackgroundPreview previewController = Instantiate(backgroundPreviewPrefab, Vector2.zero, Quaternion.identity);
             previewController.buttonSetup(i);
             previewController.transform.SetParent(previews.transform, false);
         }
@@ -645,7 +645,7 @@ public class GameControl : MonoBehaviour
         GameObject previews = GameObject.Find("PlanetPreviews");
         for (int i = 0; i < planetList.Length; i++)
         {
-            PlanetPreview previewController = Instantiate(planetPreviewPrefab, Vector2.zero, Quaternion.identity) as PlanetPreview;
+            PlanetPreview previewController = Instantiate(planetPreviewPrefab, Vector2.zero, Quaternion.identity);
             previewController.buttonSetup(i);
             previewController.rotatePreviewRandomly();
             previewController.transform.SetParent(previews.transform, false);
@@ -835,8 +835,8 @@ public class GameControl : MonoBehaviour
         // only active objects, so this runs once.
         if (GameObject.Find("Purchase") != null && PlayerPrefs.HasKey("purchased"))
         {
-            GameObject.Find("Purchase").gameObject.SetActive(false);
-            GameObject.Find("Restore").gameObject.SetActive(false); ;
+            GameObject.Find("Purchase").SetActive(false);
+            GameObject.Find("Restore").SetActive(false);
         }
 
         // A press over the canvas skips the rest of Update, so UI taps never count as gameplay

@@ -194,7 +194,7 @@ public class Hero : MonoBehaviour
         int loss = (int)Mathf.Abs(currentSpeed - lastSpeed);
 
         Vector2 respawnPos = new Vector2(transform.position.x, transform.position.y);
-        GameObject sparkHitObject = ((GameObject)Instantiate(sparkHitPrefab, respawnPos, Quaternion.identity));
+        GameObject sparkHitObject = Instantiate(sparkHitPrefab, respawnPos, Quaternion.identity);
         sparkHitObject.transform.localScale = new Vector3(2f, 2f, 2f);
 
         if (loss > 10)
@@ -211,7 +211,7 @@ public class Hero : MonoBehaviour
             GetComponent<SpriteRenderer>().color = tempColor;
             GetComponent<TrailRenderer>().enabled = false;
 
-            GameObject fireHitObject = ((GameObject)Instantiate(rockHitPrefab, respawnPos, Quaternion.identity));
+            GameObject fireHitObject = Instantiate(rockHitPrefab, respawnPos, Quaternion.identity);
             fireHitObject.transform.localScale = new Vector3(8f, 8f, 8f);
             Handheld.Vibrate();
         }

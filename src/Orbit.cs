@@ -103,7 +103,7 @@ public class Orbit : MonoBehaviour
 
 			if(myParent.hasCollidedWithHeroWithoutGravity == 2) 
 			{
-				var exitXPosition = myHero.transform.position.x;;
+				var exitXPosition = myHero.transform.position.x;
 
 				// A bounce counts only when entering on the left of the orbit centre and leaving
 				// on the right.

@@ -46,8 +46,6 @@ public class PreviewScrollScript : MonoBehaviour {
 
 			int widthOffsetMinInt = initOffsetMinX - remainder;
 
-			int boundDistance =(int)Mathf.Abs(myRectTransform.offsetMin.x - remainder);
-
 			if(velocity <= 500) {
 
 				// Zeroing velocity stops inertia; targetLocked makes the log print once per stop.
