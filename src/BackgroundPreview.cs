@@ -184,7 +184,7 @@ public class BackgroundPreview : MonoBehaviour
             int tempNewAchievement = Scoring.instance.getAchievement("background", backgroundName);
             if (tempNewAchievement <= 5)
             {
-                // if planet is selectable
+                // if background is selectable
                 if (targetType != "free")
                 {
                     if (tempNewAchievement <= 4)
@@ -195,7 +195,7 @@ public class BackgroundPreview : MonoBehaviour
 
                     GameControl.instance.hasUnusedBackgrounds = true;
 
-                    // planet is selectable, but never played yet
+                    // background is selectable, but never played yet
                     GameObject.Find("BackgroundPreview" + buttonID).transform.Find("InfoBadge").gameObject.SetActive(true);
                 }
 

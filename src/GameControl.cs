@@ -774,14 +774,14 @@ public class GameControl : MonoBehaviour
         {
             bool activeHowToFull = false;
             float currentTransparency = 0f;
-            float currentTransparencyBackside = 0f;
+            float howtoOverlayTransparency = 0f;
             // State 1 fades overlay 1 out; state 2 fades it back in. The current alpha is read
             // from the first Graphic, so that child must carry the overlay's alpha.
             if (activeHowTo == 1)
             {
                 Graphic graphic = howtoOverlay.GetComponentInChildren<Graphic>();
-                currentTransparencyBackside = graphic.color.a;
-                if (currentTransparencyBackside <= 0)
+                howtoOverlayTransparency = graphic.color.a;
+                if (howtoOverlayTransparency <= 0)
                 {
                     currentTransparency = 0f;
                     activeHowToFull = true;
@@ -790,7 +790,7 @@ public class GameControl : MonoBehaviour
                 }
                 else
                 {
-                    currentTransparency = currentTransparencyBackside;
+                    currentTransparency = howtoOverlayTransparency;
                 }
 
                 if (!instance.gameStarted && !activeHowToFull && !GameObject.Find("MenuCanvas").GetComponent<Canvas>().enabled)
@@ -804,8 +804,8 @@ public class GameControl : MonoBehaviour
             else
             {
                 Graphic graphic = howtoOverlay.GetComponentInChildren<Graphic>();
-                currentTransparencyBackside = graphic.color.a;
-                if (currentTransparencyBackside >= 1)
+                howtoOverlayTransparency = graphic.color.a;
+                if (howtoOverlayTransparency >= 1)
                 {
                     currentTransparency = 1f;
                     activeHowToFull = true;
@@ -814,7 +814,7 @@ public class GameControl : MonoBehaviour
                 }
                 else
                 {
-                    currentTransparency = currentTransparencyBackside;
+                    currentTransparency = howtoOverlayTransparency;
                 }
 
                 if (!instance.gameStarted && !activeHowToFull && !GameObject.Find("MenuCanvas").GetComponent<Canvas>().enabled)
@@ -991,19 +991,19 @@ public class GameControl : MonoBehaviour
                     Button backgroundButton = menuCanvas.transform.Find("Backgrounds").gameObject.GetComponent<Button>();
                     Button tutorialVideoButton = menuCanvas.transform.Find("TutorialVideo").gameObject.GetComponent<Button>();
 
-                    ColorBlock backgroundButtonColorBlock = planetsButton.colors;
+                    ColorBlock tabColorBlock = planetsButton.colors;
                     // Color components here are far above 1, so they are used well beyond Unity's
                     // 0 to 1 color range.
-                    backgroundButtonColorBlock.normalColor = new Color(255f, 242f, 0, 255f);
-                    backgroundButtonColorBlock.highlightedColor = new Color(255f, 242f, 0, 255f);
-                    backgroundButtonColorBlock.colorMultiplier = 1f;
-                    planetsButton.colors = backgroundButtonColorBlock;
+                    tabColorBlock.normalColor = new Color(255f, 242f, 0, 255f);
+                    tabColorBlock.highlightedColor = new Color(255f, 242f, 0, 255f);
+                    tabColorBlock.colorMultiplier = 1f;
+                    planetsButton.colors = tabColorBlock;
 
-                    backgroundButtonColorBlock.normalColor = new Color(255f, 255f, 255f, 255f);
-                    backgroundButtonColorBlock.highlightedColor = new Color(255f, 255f, 255f, 255f);
-                    backgroundButton.colors = backgroundButtonColorBlock;
+                    tabColorBlock.normalColor = new Color(255f, 255f, 255f, 255f);
+                    tabColorBlock.highlightedColor = new Color(255f, 255f, 255f, 255f);
+                    backgroundButton.colors = tabColorBlock;
 
-                    tutorialVideoButton.colors = backgroundButtonColorBlock;
+                    tutorialVideoButton.colors = tabColorBlock;
 
                     GameObject.Find("MenuCanvas").GetComponent<Canvas>().enabled = true;
                     Animation animation = menuCanvas.GetComponent<Animation>();
@@ -1208,17 +1208,17 @@ public class GameControl : MonoBehaviour
         Button backgroundButton = menuCanvas.transform.Find("Backgrounds").gameObject.GetComponent<Button>();
         Button tutorialVideoButton = menuCanvas.transform.Find("TutorialVideo").gameObject.GetComponent<Button>();
 
-        ColorBlock backgroundButtonColorBlock = planetsButton.colors;
-        backgroundButtonColorBlock.normalColor = new Color(255f, 242f, 0, 255f);
-        backgroundButtonColorBlock.highlightedColor = new Color(255f, 242f, 0, 255f);
-        backgroundButtonColorBlock.colorMultiplier = 1f;
-        tutorialVideoButton.colors = backgroundButtonColorBlock;
+        ColorBlock tabColorBlock = planetsButton.colors;
+        tabColorBlock.normalColor = new Color(255f, 242f, 0, 255f);
+        tabColorBlock.highlightedColor = new Color(255f, 242f, 0, 255f);
+        tabColorBlock.colorMultiplier = 1f;
+        tutorialVideoButton.colors = tabColorBlock;
 
-        backgroundButtonColorBlock.normalColor = new Color(255f, 255f, 255f, 255f);
-        backgroundButtonColorBlock.highlightedColor = new Color(255f, 255f, 255f, 255f);
-        backgroundButton.colors = backgroundButtonColorBlock;
+        tabColorBlock.normalColor = new Color(255f, 255f, 255f, 255f);
+        tabColorBlock.highlightedColor = new Color(255f, 255f, 255f, 255f);
+        backgroundButton.colors = tabColorBlock;
 
-        planetsButton.colors = backgroundButtonColorBlock;
+        planetsButton.colors = tabColorBlock;
 
         GameObject.Find("MenuCanvas").GetComponent<Canvas>().enabled = true;
         Animation animation = menuCanvas.GetComponent<Animation>();

@@ -193,8 +193,8 @@ public class Hero : MonoBehaviour
         float currentSpeed = Mathf.Abs(rb2d.velocity.x) + Mathf.Abs(rb2d.velocity.y);
         int loss = (int)Mathf.Abs(currentSpeed - lastSpeed);
 
-        Vector2 respawnPos = new Vector2(transform.position.x, transform.position.y);
-        GameObject sparkHitObject = Instantiate(sparkHitPrefab, respawnPos, Quaternion.identity);
+        Vector2 hitPosition = new Vector2(transform.position.x, transform.position.y);
+        GameObject sparkHitObject = Instantiate(sparkHitPrefab, hitPosition, Quaternion.identity);
         sparkHitObject.transform.localScale = new Vector3(2f, 2f, 2f);
 
         if (loss > 10)
@@ -211,7 +211,7 @@ public class Hero : MonoBehaviour
             GetComponent<SpriteRenderer>().color = tempColor;
             GetComponent<TrailRenderer>().enabled = false;
 
-            GameObject fireHitObject = Instantiate(rockHitPrefab, respawnPos, Quaternion.identity);
+            GameObject fireHitObject = Instantiate(rockHitPrefab, hitPosition, Quaternion.identity);
             fireHitObject.transform.localScale = new Vector3(8f, 8f, 8f);
             Handheld.Vibrate();
         }

@@ -62,9 +62,9 @@ public class Orbit : MonoBehaviour
 	}
 
 	private Color ColorWithAlpha (float alpha) {
-		Color colorWithRandomAlpha = this.gameObject.GetComponent<Renderer>().material.color;
-		colorWithRandomAlpha.a = alpha;
-		return colorWithRandomAlpha;
+		Color color = this.gameObject.GetComponent<Renderer>().material.color;
+		color.a = alpha;
+		return color;
 	}
 
 	void OnTriggerEnter2D(Collider2D collision) 

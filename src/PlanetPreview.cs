@@ -164,21 +164,21 @@ public class PlanetPreview : MonoBehaviour
 			// Achievement level per set: up to 4 still counts as new and is raised by one per
 			// setup, 5 shows the badge only, and 6 is written on click meaning used; above 5
 			// nothing is touched.
-			int achievedBackground = Scoring.instance.getAchievement("planet", planetSetName);		
-			if(achievedBackground <= 5) 
+			int achievementLevel = Scoring.instance.getAchievement("planet", planetSetName);		
+			if(achievementLevel <= 5) 
 			{
 				if(type != "free") // the free one is default. no special effect needed
 				{
-					if(achievedBackground <= 4) {
+					if(achievementLevel <= 4) {
 						GameControl.instance.hasNewAssetsUnlocked = true;
-						achievedBackground++;
+						achievementLevel++;
 					}
 					GameControl.instance.hasUnusedPlanets = true;
 					// Found by name, which relies on this.name having been set to "PlanetPreview"
 					// + Id above.
 					GameObject.Find("PlanetPreview" + buttonID).transform.Find("InfoBadge").gameObject.SetActive(true);
 				}
-				Scoring.instance.setAchievement("planet", planetSetName, achievedBackground);
+				Scoring.instance.setAchievement("planet", planetSetName, achievementLevel);
 			}			
 		}
 
@@ -216,8 +216,8 @@ public class PlanetPreview : MonoBehaviour
 		// Rotates the first Image found in children, which can be this button's own Image rather
 		// than the planet image.
 		Image planet = this.GetComponentInChildren<Image>();
-		float scalar = Random.Range(0,360);
-		planet.transform.Rotate(0,0,scalar);
+		float angle = Random.Range(0,360);
+		planet.transform.Rotate(0,0,angle);
 	}
 	public void hideText() {
 		infoText.enabled = false;

@@ -41,10 +41,10 @@ public class PreviewScrollScript : MonoBehaviour {
 
 			// Snaps the position to the nearest whole preview, e.g. offset -1300 with width 625
 			// rounds to -2, giving -1250.
-			int remainder = Mathf.RoundToInt(myRectTransform.offsetMin.x / widthOfEachPreview);
-			remainder = (widthOfEachPreview * remainder);
+			int snappedOffsetMinX = Mathf.RoundToInt(myRectTransform.offsetMin.x / widthOfEachPreview);
+			snappedOffsetMinX = (widthOfEachPreview * snappedOffsetMinX);
 
-			int widthOffsetMinInt = initOffsetMinX - remainder;
+			int widthOffsetMinInt = initOffsetMinX - snappedOffsetMinX;
 
 			if(velocity <= 500) {
 
@@ -53,7 +53,7 @@ public class PreviewScrollScript : MonoBehaviour {
 				
 				if(!targetLocked) {
 					targetLocked = true;
-					print("target Locked: " + widthOffsetMinInt + " - " + remainder);
+					print("target Locked: " + widthOffsetMinInt + " - " + snappedOffsetMinX);
 				}
 			}
 			else {
